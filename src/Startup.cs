@@ -37,8 +37,10 @@ namespace Courses_Project
         }
 
         // This method gets called by the runtime. Use this method to configure the HTTP request pipeline.
-        public void Configure(IApplicationBuilder app, IWebHostEnvironment env)
+        public void Configure(IApplicationBuilder app, IWebHostEnvironment env, ApplicationDbContext context)
         {
+            context.Database.EnsureCreated();
+
             // The detailed exception page and the API documentation are only served in the
             // Development environment.
             if (env.IsDevelopment())

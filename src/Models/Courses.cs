@@ -30,14 +30,14 @@ namespace Courses_Project.Models
         /// <summary>
         /// The smallint column type must match courseslevel.CourseLevelID, which is also smallint.
         /// </summary>
-        [Column(TypeName = "smallint"),ForeignKey("courseLevel")]
+        [Column(TypeName = "smallint"),ForeignKey("Courseslevel")]
         public int CourseLevelID { get; set; }
         public courseslevel Courseslevel { get; set; }
         [Column(TypeName = "nvarchar(MAX)")]
         public string CoursesDec { get; set; }   
         [Column(TypeName = "nvarchar(MAX)")]
         public string CoursesADec { get; set; }
-        [Required, ForeignKey("Institutes")]
+        [Required, ForeignKey("institutescs")]
         public int InstituteID { get; set; }
         /// <summary>
         /// A smallint column only holds -32768 to 32767.
