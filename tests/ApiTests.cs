@@ -1,10 +1,8 @@
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Json;
-using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
-using Courses_Project;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Xunit;
 
